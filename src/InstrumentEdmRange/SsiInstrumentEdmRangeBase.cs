@@ -8,6 +8,6 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.InstrumentEdmRange
         public abstract IInstrumentEdmRange GetInstrumentEdmRange();
 
         /// <summary>Gets the <see cref="InterfaceType"/> for this implementation of <see cref="ISsiInstrumentEdmRange"/>.</summary>
-        public InterfaceType InterfaceType { get { return InterfaceType.InstrumentAccuracies; } }
+        public InterfaceType InterfaceType { get { return InterfaceType.InstrumentEdmRange; } }
     }
 }

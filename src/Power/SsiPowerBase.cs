@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Power;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.Power

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.ServiceInfo;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.ServiceInfo
