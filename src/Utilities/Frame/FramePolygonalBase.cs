@@ -87,7 +87,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
                     haMax -= 2*Math.PI;
                 }
                 
-                if (haMax - haMin > Math.PI)
+                if (haMax - haMin > Math.PI && haMax - haMin < 2 * Math.PI)
                 {
                     if (haMax - 2 * Math.PI < 0)
                     {
