@@ -52,21 +52,18 @@ namespace Brimeto.Ssi.Interfaces.Power
     /// <summary>The states of a battery.</summary>
     public enum BatteryState
     {
-        Ok,
-        Low
+        Ok
     }
 
     /// <summary>The charging states of a battery.</summary>
     public enum BatteryChargingState
     {
-        NotCharging,
         Charging
     }
 
     /// <summary>The states of the external power.</summary>
     public enum ExternalPowerState
     {
-        Disconnected,
         Connected
     }
 

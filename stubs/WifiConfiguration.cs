@@ -15,8 +15,8 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
     /// <summary>The wifi channel parameter.</summary>
     public interface IWifiParameterChannel : IWifiParameter
     {
-        /// <summary>Gets or sets the channel.</summary>
-        Channel Channel { get; set; }
+        /// <summary>Gets the channel.</summary>
+        Channel Channel { get; }
     }
 
     /// <summary>The wifi encryption parameter.</summary>
