@@ -95,7 +95,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         public void PolygonalFrameGivesItsBoundingFrameAndSpans()
         {
             var frame = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(1.0, 0.5), V(2.0, 1.5), V(1.5, 1.8) } };
-            var acrossNorth = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(0.2, 0.5), V(6.0, 1.0), V(0.3, 1.5) } };
+            var acrossNorth = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(0.2, 0.5), V(6.0, 1.0), V(0.2, 1.5) } };
             var secondTurn = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(7.0, 0.5), V(7.5, 1.0), V(8.0, 1.5) } };
 
             AssertCorners(frame.BoundingFrame, 1.0, 0.5, 2.0, 1.8);
@@ -122,15 +122,17 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         public void DomeFullAndRingFramesGiveTheirBoundingFrameAndSpans()
         {
             var dome = new FrameDome(0.0, 2.0);
+            var raisedDome = new FrameDome(1.0, 1.5);
             var full = new FrameFull(0.2, 2.0);
             var ring = new FrameRing(0.5, 1.5);
 
             AssertCorners(dome.BoundingFrame, 0.0, 0.0, TwoPi, 1.0);
             Assert.Equal(TwoPi, dome.HorizontalSpan, 12);
             Assert.Equal(1.0, dome.VerticalSpan, 12);
+            AssertCorners(raisedDome.BoundingFrame, 0.0, 1.0, TwoPi, 1.25);
             AssertCorners(full.BoundingFrame, 0.0, 0.2, TwoPi, 2.0);
             Assert.Equal(TwoPi, full.HorizontalSpan, 12);
-            Assert.Equal(2.0, full.VerticalSpan, 12);
+            Assert.Equal(1.8, full.VerticalSpan, 12);
             AssertCorners(ring.BoundingFrame, 0.0, 0.5, TwoPi, 1.5);
             ring.StartVerticalAngle = 0.8;
             Assert.Equal(TwoPi, ring.HorizontalSpan, 12);

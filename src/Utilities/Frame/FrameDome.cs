@@ -15,7 +15,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         /// <param name="verticalLimitMax">Maximum vertical angle of the frame</param>
         public FrameDome(double verticalLimitMin, double verticalLimitMax) : base(verticalLimitMin, verticalLimitMax)
         {
-            VerticalAngle = (verticalLimitMax - verticalLimitMin)/2.0;
+            VerticalAngle = verticalLimitMin + (verticalLimitMax - verticalLimitMin)/2.0;
         }
 
         /// <summary>

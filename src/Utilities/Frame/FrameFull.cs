@@ -65,7 +65,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         /// </summary>
         public double VerticalSpan
         {
-            get { return VerticalLimitMax; }
+            get { return VerticalLimitMax - VerticalLimitMin; }
         }
     }
 }
