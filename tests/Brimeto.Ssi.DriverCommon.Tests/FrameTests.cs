@@ -95,14 +95,14 @@ namespace Brimeto.Ssi.DriverCommon.Tests
         public void PolygonalFrameGivesItsBoundingFrameAndSpans()
         {
             var frame = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(1.0, 0.5), V(2.0, 1.5), V(1.5, 1.8) } };
-            var acrossNorth = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(0.2, 0.5), V(6.0, 1.0), V(0.2, 1.5) } };
+            var acrossNorth = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(0.2, 0.5), V(0.3, 1.0), V(6.0, 1.5) } };
             var secondTurn = new FramePolygonal(0.2, 2.0) { VertexList = new[] { V(7.0, 0.5), V(7.5, 1.0), V(8.0, 1.5) } };
 
             AssertCorners(frame.BoundingFrame, 1.0, 0.5, 2.0, 1.8);
             Assert.Equal(1.0, frame.HorizontalSpan, 12);
             Assert.Equal(1.3, frame.VerticalSpan, 12);
-            AssertCorners(acrossNorth.BoundingFrame, 6.0, 0.5, 0.2 + TwoPi, 1.5);
-            Assert.Equal(0.2 + TwoPi - 6.0, acrossNorth.HorizontalSpan, 12);
+            AssertCorners(acrossNorth.BoundingFrame, 6.0, 0.5, 0.3 + TwoPi, 1.5);
+            Assert.Equal(0.3 + TwoPi - 6.0, acrossNorth.HorizontalSpan, 12);
             AssertCorners(secondTurn.BoundingFrame, 7.0 - TwoPi, 0.5, 8.0 - TwoPi, 1.5);
         }
 
@@ -113,9 +113,14 @@ namespace Brimeto.Ssi.DriverCommon.Tests
             {
                 VertexList = new[] { V(0.0, 0.3), V(Math.PI / 2, 0.3), V(Math.PI, 0.3), V(3 * Math.PI / 2, 0.3) }
             };
+            var endingNearItsStart = new FramePolygonal(0.0, 1.0)
+            {
+                VertexList = new[] { V(1.0, 0.3), V(3.0, 0.3), V(5.0, 0.3), V(0.5, 0.3) }
+            };
 
             AssertCorners(frame.BoundingFrame, 0.0, 0.3, TwoPi, 1.0);
             Assert.Equal(TwoPi, frame.HorizontalSpan, 12);
+            AssertCorners(endingNearItsStart.BoundingFrame, 0.0, 0.3, TwoPi, 1.0);
         }
 
         [Fact]

@@ -89,13 +89,16 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
                 
                 if (haMax - haMin > Math.PI && haMax - haMin < 2 * Math.PI)
                 {
+                    var split = haMin + Math.PI;
+                    ComputeLimits(Array.ConvertAll(_vertexList, v => new HaVaAngles(split + (v.HorizontalAngle - split + 4 * Math.PI) % (2 * Math.PI), v.VerticalAngle)),
+                        out var westMin, out _, out var eastMax, out _);
                     if (haMax - 2 * Math.PI < 0)
                     {
-                        (haMin, haMax) = (haMax, haMin + 2 * Math.PI);
+                        (haMin, haMax) = (westMin, eastMax);
                     }
                     else
                     {
-                        (haMin, haMax) = (haMax - 2 * Math.PI, haMin);
+                        (haMin, haMax) = (westMin - 2 * Math.PI, eastMax - 2 * Math.PI);
                     }
                 }
 
@@ -164,6 +167,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         private static bool IsZenithOrNadirIncluded(IEnumerable<HaVaAngles> vertexList)
         {
             var previousVertex = 0.0;
+            var firstVertex = 0.0;
             var distance = 0.0;
             var firstTime = true;
             foreach (var vertex in vertexList)
@@ -171,14 +175,16 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
                 if (firstTime)
                 {
                     previousVertex = vertex.HorizontalAngle;
+                    firstVertex = vertex.HorizontalAngle;
                     firstTime = false;
                 }
                 else
                 {
-                    distance += vertex.HorizontalAngle - previousVertex;
+                    distance += Math.IEEERemainder(vertex.HorizontalAngle - previousVertex, 2 * Math.PI);
                     previousVertex = vertex.HorizontalAngle;
                 }
             }
+            distance += Math.IEEERemainder(firstVertex - previousVertex, 2 * Math.PI);
 
             return Math.Abs(distance) > Math.PI;
         }
