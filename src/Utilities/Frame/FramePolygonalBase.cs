@@ -103,7 +103,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
                 }
 
                 var frame = new FrameRectangular(this);
-                ((IFrameRectangular)frame).SetOppositeCorners(
+                frame.SetOppositeCorners(
                     new HaVaAngles(haMin, vaMin),
                     new HaVaAngles(haMax, vaMax));
                 return frame;
@@ -111,9 +111,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
         }
 
         /// <inheritdoc />
-        public double HorizontalSpan => ((IFrameBounds)BoundingFrame!)?.HorizontalSpan ?? double.NaN;
+        public double HorizontalSpan => BoundingFrame?.HorizontalSpan ?? double.NaN;
         /// <inheritdoc />
-        public double VerticalSpan => ((IFrameBounds)BoundingFrame!)?.VerticalSpan ?? double.NaN;
+        public double VerticalSpan => BoundingFrame?.VerticalSpan ?? double.NaN;
 
         /// <inheritdoc />
         public override bool Equals(IFrame? other)
