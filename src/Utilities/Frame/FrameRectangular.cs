@@ -97,11 +97,10 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
 
         private static double InsideTwoPi(double angle)
         {
-            var tmp = angle;
-            while (tmp > 2 * Math.PI) tmp -= 2 * Math.PI;
-            while (tmp < 0) tmp += 2 * Math.PI;
+            while (angle > 2 * Math.PI) angle -= 2 * Math.PI;
+            while (angle < 0) angle += 2 * Math.PI;
 
-            return tmp;
+            return angle;
         }
     }
 }
