@@ -29,7 +29,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
             get => (ICollection<HaVaAngles>)_vertexList.Clone();
             set
             {
-                IsPolygonValid(value);
+                EnsurePolygonIsValid(value);
                 ComputeLimits(value, out var haMin, out _, out var haMax, out _);
                 if (haMax - haMin - 2 * Math.PI > double.Epsilon)
                 {
@@ -41,7 +41,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
             }
         }
 
-        private void IsPolygonValid(ICollection<HaVaAngles> value)
+        private void EnsurePolygonIsValid(ICollection<HaVaAngles> value)
         {
             if (value == null)
             {
